@@ -1,0 +1,18 @@
+namespace Cloud.Shop.ApiGateway
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
+    public enum MessageType
+    {
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Info")]
+        Info = 0,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Warning")]
+        Warning = 1,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Error")]
+        Error = 2,
+    }
+}
