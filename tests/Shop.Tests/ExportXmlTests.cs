@@ -27,6 +27,8 @@ namespace Shop.Tests
         public void Export_order_xml_has_the_solvetra_tags_and_reads_into_the_typed_model()
         {
             var export = OrderExtensionsTests.Order("1001").ToExportOrder(OrderExtensionsTests.Customer("42"), true);
+            export.Header.ShippingPostalCode = "01234";
+            export.Lines.Line[0].TotalGoods = 11;
 
             var xml = Write(export);
 
@@ -34,6 +36,7 @@ namespace Shop.Tests
             Assert.Equal("Order", root.Name.LocalName);
             Assert.Equal("SO-1", (string)root.Element("Header").Element("Order_number"));
             Assert.Equal("42", (string)root.Element("Header").Element("Account_ID"));
+            Assert.Equal("01234", (string)root.Element("Header").Element("ShippingPostalCode"));
             Assert.Equal(new[] { "1001", "-1" }, root.Element("Lines").Elements("Line").Select(l => (string)l.Element("Product_ID")));
 
             var typed = Read(xml);
@@ -41,6 +44,9 @@ namespace Shop.Tests
             Assert.Equal(OrderExtensionsTests.Delivery.ToLocalTime().Date, typed.Header.DesiredDeliveryDate);
             Assert.Equal(new[] { (1001, "Appel", 2.0, 5.5), (-1, "Los", 1.0, 3.0) },
                 typed.Lines.Line.Select(l => (l.ProductID, l.ProductDescription, l.Quantity, l.Price)));
+            Assert.Equal(("01234", 11.0), (typed.Header.ShippingPostalCode, typed.Lines.Line[0].TotalGoods));
+            var untyped = (Shop.Tools.ApiClient.SolveTra.ViewModels.Order)new XmlSerializer(typeof(Shop.Tools.ApiClient.SolveTra.ViewModels.Order)).Deserialize(new StringReader(xml));
+            Assert.Equal(11.0, untyped.Lines.Line[0].TotalGoods);
 
             export.Header.AccountID = "A42";
             Assert.Throws<InvalidOperationException>(() => Read(Write(export)));

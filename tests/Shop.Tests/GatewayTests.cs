@@ -13,10 +13,6 @@ using Xunit;
 
 namespace Shop.Tests
 {
-    /// <summary>
-    /// The only tests that use DormefenStsTokenHandler: it keeps one token for the whole process,
-    /// so the refusal comes before the first token is fetched.
-    /// </summary>
     public class GatewayTests
     {
         private static OrderDTO Order() => new OrderDTO
@@ -26,11 +22,12 @@ namespace Shop.Tests
             {
                 new OrderLineDto { ProductId = Guid.Parse("b0000000-0000-0000-0000-000000000001"), ProductName = new Dictionary<string, string> { { "NL", "Ontbijtpakket" } }, Quantity = 3 },
                 new OrderLineDto { ProductId = Guid.Parse("a0000000-0000-0000-0000-000000000004"), ProductSKU = "1004", Quantity = 1, ProductPrice = 9.95 },
+                new OrderLineDto { ProductSKU = "2000", Quantity = 1, ProductPrice = 1.25 },
             },
         };
 
-        private static Client Client(string gateway, string password) =>
-            new Client(gateway, new HttpClient(new DormefenStsTokenHandler("alice", password, gateway, "Shop.Tests")));
+        private static Client Client(string gateway, string password, string user = "alice") =>
+            new Client(gateway, new HttpClient(new DormefenStsTokenHandler(user, password, gateway, "Shop.Tests")));
 
         [Fact]
         public async Task Token_handler_is_refused_then_bundle_lines_expand_into_their_products()
@@ -47,9 +44,12 @@ namespace Shop.Tests
 
             var order = await Client(gateway, "secret").EnrichOrderWithAssociatedProducts(Order());
 
-            Assert.Equal(new[] { ("1004", 1.0, 9.95), ("1001", 6.0, 19.5), ("1002", 3.0, 5.4) },
+            Assert.Equal(new[] { ("1004", 1.0, 9.95), ("2000", 1.0, 1.25), ("1001", 6.0, 19.5), ("1002", 3.0, 5.4) },
                 order.Lines.Select(l => (l.ProductSKU, l.Quantity.Value, Math.Round(l.ProductPrice.Value, 2))));
-            Assert.Equal("Sinaasappelsap", order.Lines.ElementAt(1).ProductName["NL"]);
+            Assert.Equal("Sinaasappelsap", order.Lines.ElementAt(2).ProductName["NL"]);
+
+            var otherUser = await Assert.ThrowsAsync<Exception>(() => Client(gateway, "secret", "bob").EnrichOrderWithAssociatedProducts(Order()));
+            Assert.Equal("The user name or password is incorrect.", otherUser.Message);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Shop.Tests
             Assert.Equal("42", export.Header.AccountID);
             Assert.Equal("BE0123456789", export.Header.AccountVAT);
             Assert.Equal(Delivery.ToLocalTime().ToString("yyyy-MM-dd"), export.Header.DesiredDeliveryDate);
-            Assert.Equal(Delivery.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss") + "Z", export.Header.OrderDate);
+            Assert.Equal("2026-03-05T08:00:00Z", export.Header.OrderDate);
             Assert.Equal("Back door", export.Header.Comments);
             Assert.Equal(new[] { ("SKU-1", "Appel", 2.0, 5.5), ("-1", "Los", 1.0, 3.0) },
                 export.Lines.Line.Select(l => (l.ProductID, l.ProductDescription, l.Quantity, l.Price)));
@@ -53,7 +53,7 @@ namespace Shop.Tests
             var withoutPrices = order.ToExportOrder(Customer("42", vatNumber: null), showPrice: false);
 
             Assert.Equal("Peeters Ann", withoutPrices.Header.AccountName);
-            Assert.Equal(On.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss") + "Z", withoutPrices.Header.OrderDate);
+            Assert.Equal("2026-03-01T09:30:00Z", withoutPrices.Header.OrderDate);
             Assert.All(withoutPrices.Lines.Line, l => Assert.Equal(0, l.Price));
         }
 

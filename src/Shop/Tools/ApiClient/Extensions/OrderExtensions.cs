@@ -47,7 +47,7 @@ namespace Shop.Tools.ApiClient.Extensions
             {
                 // A bundle reached by two order lines is expanded once per line, so each line adds
                 // its own product lines.
-                foreach (var (bundle, lstDetailedProducts) in bundles.Where(el => el.bundle.ProductId.HasValue && el.bundle.ProductId.Value == ol.ProductId.Value).ToList())
+                foreach (var (bundle, lstDetailedProducts) in bundles.Where(el => el.bundle.ProductId.HasValue && el.bundle.ProductId.Value == ol.ProductId).ToList())
                 {
                     foreach (var matchedBundleProduct in lstDetailedProducts)
                     {
@@ -94,7 +94,7 @@ namespace Shop.Tools.ApiClient.Extensions
             exportOrder.Header.OrderNumber = order.OrderNumber;
 
             if (order.On.HasValue)
-                exportOrder.Header.OrderDate = order.On?.ToLocalTime().ToString("yyy-MM-ddTHH:mm:ssZ");
+                exportOrder.Header.OrderDate = order.On?.ToUniversalTime().ToString("yyy-MM-ddTHH:mm:ssZ");
 
             exportOrder.Header.AccountName = customer.ToName();
 
@@ -110,7 +110,7 @@ namespace Shop.Tools.ApiClient.Extensions
             exportOrder.Header.DesiredDeliveryDate = order.DeliveryDate?.ToLocalTime().ToString("yyy-MM-dd") ?? DateTime.Now.ToString("yyy-MM-dd");
             // When a delivery date exists it overwrites the order date set from order.On above.
             if (order.DeliveryDate.HasValue)
-                exportOrder.Header.OrderDate = order.DeliveryDate?.ToLocalTime().ToString("yyy-MM-ddTHH:mm:ssZ");
+                exportOrder.Header.OrderDate = order.DeliveryDate?.ToUniversalTime().ToString("yyy-MM-ddTHH:mm:ssZ");
             exportOrder.Header.Comments = order.Comment;
             exportOrder.Lines = new Lines();
             exportOrder.Lines.Line = new List<Line>();
@@ -143,7 +143,7 @@ namespace Shop.Tools.ApiClient.Extensions
         {
             var customerName = customer.ToName();
 
-            if (string.IsNullOrEmpty(customerName))
+            if (string.IsNullOrWhiteSpace(customerName))
                 customerName = customer.Email;
 
             if (string.IsNullOrEmpty(customer.ReferenceKey))

@@ -13,19 +13,18 @@ namespace Shop.Tools.ApiClient.Extensions
             switch (uri.Host)
             {
                 case "shop.webstore.example":
-                    // Replace works on the whole URI text, so the host string elsewhere in the
-                    // path or query is rewritten too.
-                    return new Uri(uri.AbsoluteUri.Replace("shop.webstore.example", "shop-gateway.webstore.example"));
+                    // Only the host is swapped; the path and query stay as they are.
+                    return new UriBuilder(uri) { Host = "shop-gateway.webstore.example" }.Uri;
                 case "shop-backend.webstore.example":
-                    return new Uri(uri.AbsoluteUri.Replace("shop-backend.webstore.example", "shop-backendgateway.webstore.example"));
+                    return new UriBuilder(uri) { Host = "shop-backendgateway.webstore.example" }.Uri;
                 case "test-shop.webstore.example":
-                    return new Uri(uri.AbsoluteUri.Replace("test-shop.webstore.example", "test-shop-backendgateway.webstore.example"));
+                    return new UriBuilder(uri) { Host = "test-shop-backendgateway.webstore.example" }.Uri;
                 case "staging-shop.webstore.example":
-                    return new Uri(uri.AbsoluteUri.Replace("staging-shop.webstore.example", "staging-shop-gateway.webstore.example"));
+                    return new UriBuilder(uri) { Host = "staging-shop-gateway.webstore.example" }.Uri;
                 case "localhost":
-                    // For localhost only the port text "44326" is swapped for "7233"; the host
-                    // stays the same.
-                    return new Uri(uri.AbsoluteUri.Replace("44326", "7233"));
+                    // For localhost only port 44326 is swapped for 7233; the host, path and query
+                    // stay the same.
+                    return uri.Port == 44326 ? new UriBuilder(uri) { Port = 7233 }.Uri : uri;
                 default:
                     return uri;
             }

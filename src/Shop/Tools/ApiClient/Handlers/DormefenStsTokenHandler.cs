@@ -13,11 +13,10 @@ namespace Shop.Tools.ApiClient.Handlers
     public class DormefenStsTokenHandler : HttpClientHandler
     {
         /// <summary>
-        /// Static, so the token and its time stamp are shared by every handler instance and every
-        /// user name in the process.
+        /// Kept per handler instance, so a token is only reused for the user name it was fetched for.
         /// </summary>
-        private static TokenResponse token;
-        private static DateTime? LastRequestedToken;
+        private TokenResponse token;
+        private DateTime? LastRequestedToken;
 
         private Guid CorrelationId { get; set; }
         private string UserName { get; set; }
@@ -88,10 +87,10 @@ namespace Shop.Tools.ApiClient.Handlers
             var getTokenResponse = await httpClient.PostAsync(authenticationUrl, stsTokenRequestMessage);
             if (!getTokenResponse.IsSuccessStatusCode)
             {
-                // On failure the body is expected to be an OAuth error object; a body that does
-                // not parse that way leaves error null here.
+                // On failure the body is expected to be an OAuth error object; an empty body leaves
+                // error null, and the status's reason phrase is thrown instead.
                 var error = JsonConvert.DeserializeObject<TokenErrorResponse>(await getTokenResponse.Content.ReadAsStringAsync());
-                throw new Exception(error.error_description);
+                throw new Exception(error?.error_description ?? getTokenResponse.ReasonPhrase);
             }
 
             // Set only after a successful response, so failures are retried on the next send.

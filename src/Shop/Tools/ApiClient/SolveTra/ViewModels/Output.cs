@@ -38,10 +38,10 @@ namespace Shop.Tools.ApiClient.SolveTra.ViewModels
 		public string ShippingCity { get; set; }
 
 		/// <summary>
-		/// Still an int here, so leading zeros in the postal code are lost.
+		/// Text, so leading zeros and letters in the postal code are kept.
 		/// </summary>
 		[System.Xml.Serialization.XmlElement(ElementName = "ShippingPostalCode")]
-		public int ShippingPostalCode { get; set; }
+		public string ShippingPostalCode { get; set; }
 
 		/// <summary>
 		/// Only enforced where DataAnnotations validation is run; serialization ignores it.
@@ -69,11 +69,8 @@ namespace Shop.Tools.ApiClient.SolveTra.ViewModels
 		public double Price { get; set; }
 		[System.Xml.Serialization.XmlElement(ElementName = "PriceEmpties")]
 		public double PriceEmpties { get; set; }
-		/// <summary>
-		/// Parsing fails if the incoming TotalGoods text is not a valid xs:dateTime.
-		/// </summary>
 		[System.Xml.Serialization.XmlElement(ElementName = "TotalGoods")]
-		public System.DateTime TotalGoods { get; set; }
+		public double TotalGoods { get; set; }
 		[System.Xml.Serialization.XmlElement(ElementName = "TotalEmpties")]
 		public double TotalEmpties { get; set; }
 	}

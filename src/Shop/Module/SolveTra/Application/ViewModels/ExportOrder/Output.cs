@@ -40,10 +40,10 @@ namespace Shop.Module.SolveTra.Application.ViewModels.ExportOrder
 		public string ShippingCity { get; set; }
 
 		/// <summary>
-		/// An int postal code drops leading zeros, e.g. 01234 is written as 1234.
+		/// Text, so leading zeros and letters in the postal code are kept, e.g. 01234.
 		/// </summary>
 		[System.Xml.Serialization.XmlElement(ElementName = "ShippingPostalCode")]
-		public int ShippingPostalCode { get; set; }
+		public string ShippingPostalCode { get; set; }
 
 		/// <summary>
 		/// MaxLength is only checked by DataAnnotations validation; XmlSerializer writes longer
@@ -72,12 +72,8 @@ namespace Shop.Module.SolveTra.Application.ViewModels.ExportOrder
 		[System.Xml.Serialization.XmlElement(ElementName = "PriceEmpties")]
 		public double PriceEmpties { get; set; }
 
-		/// <summary>
-		/// TotalGoods is a DateTime here while TotalEmpties is a double, so the two totals are
-		/// written in different formats.
-		/// </summary>
 		[System.Xml.Serialization.XmlElement(ElementName = "TotalGoods")]
-		public System.DateTime TotalGoods { get; set; }
+		public double TotalGoods { get; set; }
 
 		[System.Xml.Serialization.XmlElement(ElementName = "TotalEmpties")]
 		public double TotalEmpties { get; set; }
