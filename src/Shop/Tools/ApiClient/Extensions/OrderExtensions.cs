@@ -18,7 +18,7 @@ namespace Shop.Tools.ApiClient.Extensions
         public static async Task<OrderDTO> EnrichOrderWithAssociatedProducts(this Client client, OrderDTO order)
         {
             //1. query all distinct bundle lines
-            var bundlesInOrder = order.Lines.Where(l => string.IsNullOrEmpty(l.ProductSKU) && l.ProductId.HasValue).Select(p => p).ToList().Select(dl => dl.ProductId.Value).Distinct().ToArray();
+            var bundlesInOrder = order.Lines.Where(l => string.IsNullOrEmpty(l.ProductSKU) && l.ProductId.HasValue).Select(dl => dl.ProductId.Value).Distinct().ToArray();
             //2. for each bundle, query the BundleContains endpoint and the details of its products
             var bundles = new List<(Bundle bundle, List<ProductResponse> products)>();
             foreach (var guid in bundlesInOrder)
@@ -100,7 +100,7 @@ namespace Shop.Tools.ApiClient.Extensions
 
             // The reference key must parse as an int, so surrounding whitespace is allowed but
             // letters or values beyond int range throw.
-            if (int.TryParse(customer.ReferenceKey, out int test))
+            if (int.TryParse(customer.ReferenceKey, out _))
                 exportOrder.Header.AccountID = customer.ReferenceKey.Trim();
             else
                 throw new ArgumentException($"Customer {customer.ToName()} does not have a valid reference key\n{customer.ReferenceKey} should be a number");
