@@ -18,9 +18,9 @@ namespace Shop.Tests
             return writer.ToString();
         }
 
-        private static Typed.Order Read(string xml)
+        private static T Read<T>(string xml)
         {
-            return (Typed.Order)new XmlSerializer(typeof(Typed.Order)).Deserialize(new StringReader(xml));
+            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
         }
 
         [Fact]
@@ -39,17 +39,17 @@ namespace Shop.Tests
             Assert.Equal("01234", (string)root.Element("Header").Element("ShippingPostalCode"));
             Assert.Equal(new[] { "1001", "-1" }, root.Element("Lines").Elements("Line").Select(l => (string)l.Element("Product_ID")));
 
-            var typed = Read(xml);
+            var typed = Read<Typed.Order>(xml);
             Assert.Equal(42, typed.Header.AccountID);
             Assert.Equal(OrderExtensionsTests.Delivery.ToLocalTime().Date, typed.Header.DesiredDeliveryDate);
             Assert.Equal(new[] { (1001, "Appel", 2.0, 5.5), (-1, "Los", 1.0, 3.0) },
                 typed.Lines.Line.Select(l => (l.ProductID, l.ProductDescription, l.Quantity, l.Price)));
             Assert.Equal(("01234", 11.0), (typed.Header.ShippingPostalCode, typed.Lines.Line[0].TotalGoods));
-            var untyped = (Shop.Tools.ApiClient.SolveTra.ViewModels.Order)new XmlSerializer(typeof(Shop.Tools.ApiClient.SolveTra.ViewModels.Order)).Deserialize(new StringReader(xml));
+            var untyped = Read<Shop.Tools.ApiClient.SolveTra.ViewModels.Order>(xml);
             Assert.Equal(11.0, untyped.Lines.Line[0].TotalGoods);
 
             export.Header.AccountID = "A42";
-            Assert.Throws<InvalidOperationException>(() => Read(Write(export)));
+            Assert.Throws<InvalidOperationException>(() => Read<Typed.Order>(Write(export)));
         }
     }
 }
